@@ -1,0 +1,19 @@
+namespace FlowChartSample {
+    
+    
+    /// CalculationType
+    public enum CalculationType {
+        
+        /// Add
+        Add,
+        
+        /// Subtract
+        Subtract,
+        
+        /// Multiply
+        Multiply,
+        
+        /// Divide
+        Divide,
+    }
+}
