@@ -3,7 +3,10 @@
  * holds only what this project's code and .g.xaml files use. An activity whose body was loaded from
  * XAML runs that body in a scope of its own arguments; built-in activities run in their parent's
  * scope and add their variables to it. Arguments written as [expression] are evaluated over the
- * names in scope by DynamicExpresso; any other argument text is a literal.
+ * names in scope by DynamicExpresso; any other argument text is a literal. Mono's XAML reader only
+ * resolves a closed generic element whose type it has met as a member's type, so the .g.xaml files
+ * write variables, Assign and the switches untyped: a variable takes the type of its value, and an
+ * untyped argument is written as an attribute, [expression] or literal, made by ArgumentConverter.
  */
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -87,12 +90,36 @@ namespace System.Activities
             {
                 return scope.Evaluate(Target, Type);
             }
-            return Type == typeof(string) ? Expression : TypeDescriptor.GetConverter(Type).ConvertFromInvariantString(text);
+            return Type == typeof(string) || Type == typeof(object) ? Expression : TypeDescriptor.GetConverter(Type).ConvertFromInvariantString(text);
         }
     }
 
+    /// <summary>Makes an untyped argument from attribute text.</summary>
+    internal sealed class ArgumentConverter<TArgument> : TypeConverter where TArgument : Argument, new()
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, Globalization.CultureInfo culture, object value)
+        {
+            return new TArgument { Expression = (string)value };
+        }
+    }
+
+    [TypeConverter(typeof(ArgumentConverter<InArgument<object>>))]
+    public abstract class InArgument : Argument
+    {
+    }
+
+    [TypeConverter(typeof(ArgumentConverter<OutArgument<object>>))]
+    public abstract class OutArgument : Argument
+    {
+    }
+
     [ContentProperty("Expression")]
-    public sealed class InArgument<T> : Argument
+    public sealed class InArgument<T> : InArgument
     {
         internal override Type Type => typeof(T);
 
@@ -103,7 +130,7 @@ namespace System.Activities
     }
 
     [ContentProperty("Expression")]
-    public sealed class OutArgument<T> : Argument
+    public sealed class OutArgument<T> : OutArgument
     {
         internal override Type Type => typeof(T);
 
@@ -113,16 +140,9 @@ namespace System.Activities
         }
     }
 
-    public abstract class Variable
+    public sealed class Variable
     {
         public string Name { get; set; }
-
-        internal abstract Type Type { get; }
-    }
-
-    public sealed class Variable<T> : Variable
-    {
-        internal override Type Type => typeof(T);
     }
 
     /// <summary>Names visible to expressions: variables and arguments, inner ones first.</summary>
@@ -146,7 +166,7 @@ namespace System.Activities
             var scope = new Scope(this, Resume, local);
             foreach (var variable in variables)
             {
-                scope.Declare(variable.Name, variable.Type, null);
+                scope.Declare(variable.Name, null, null);
             }
             return scope;
         }
@@ -154,7 +174,7 @@ namespace System.Activities
         internal void Declare(string name, Type type, object value)
         {
             types[name] = type;
-            values[name] = value ?? (type.IsValueType ? Activator.CreateInstance(type) : null);
+            values[name] = value ?? (type != null && type.IsValueType ? Activator.CreateInstance(type) : null);
         }
 
         private Scope Owner(string name)
@@ -192,7 +212,8 @@ namespace System.Activities
             {
                 foreach (var name in scope.types.Keys.Where(named.Add))
                 {
-                    interpreter.SetVariable(name, scope.values[name], scope.types[name]);
+                    var value = scope.values[name];
+                    interpreter.SetVariable(name, value, scope.types[name] ?? value?.GetType() ?? typeof(object));
                 }
             }
             return interpreter.Eval(expression, type);

@@ -35,31 +35,32 @@ namespace System.Activities.Statements
         }
     }
 
-    public sealed class Assign<T> : CodeActivity
+    public sealed class Assign : Activity
     {
-        public OutArgument<T> To { get; set; }
+        public OutArgument To { get; set; }
 
-        public InArgument<T> Value { get; set; }
+        public InArgument Value { get; set; }
 
-        protected override void Execute(CodeActivityContext context)
+        internal override void Run(Scope scope)
         {
-            To.Set(context, Value.Get(context));
+            scope.Set(To.Target, Value.Evaluate(scope));
         }
     }
 
+    /// <summary>Runs the case whose x:Key is the text of the expression's value, else Default.</summary>
     [ContentProperty("Cases")]
-    public sealed class Switch<T> : Activity
+    public sealed class Switch : Activity
     {
-        public InArgument<T> Expression { get; set; }
+        public InArgument Expression { get; set; }
 
-        public IDictionary<T, Activity> Cases { get; } = new Dictionary<T, Activity>();
+        public Dictionary<string, Activity> Cases { get; set; } = new Dictionary<string, Activity>();
 
         public Activity Default { get; set; }
 
         internal override void Run(Scope scope)
         {
             Activity chosen;
-            (Cases.TryGetValue((T)Expression.Evaluate(scope), out chosen) ? chosen : Default)?.Run(scope);
+            (Cases.TryGetValue(Convert.ToString(Expression.Evaluate(scope), Globalization.CultureInfo.InvariantCulture), out chosen) ? chosen : Default)?.Run(scope);
         }
     }
 
@@ -112,19 +113,20 @@ namespace System.Activities.Statements
         }
     }
 
+    /// <summary>Goes on to the case whose x:Key is the text of the expression's value, else Default.</summary>
     [ContentProperty("Cases")]
-    public sealed class FlowSwitch<T> : FlowNode
+    public sealed class FlowSwitch : FlowNode
     {
-        public InArgument<T> Expression { get; set; }
+        public InArgument Expression { get; set; }
 
-        public IDictionary<T, FlowNode> Cases { get; } = new Dictionary<T, FlowNode>();
+        public Dictionary<string, FlowNode> Cases { get; set; } = new Dictionary<string, FlowNode>();
 
         public FlowNode Default { get; set; }
 
         internal override FlowNode Execute(Scope scope)
         {
             FlowNode chosen;
-            return Cases.TryGetValue((T)Expression.Evaluate(scope), out chosen) ? chosen : Default;
+            return Cases.TryGetValue(Convert.ToString(Expression.Evaluate(scope), Globalization.CultureInfo.InvariantCulture), out chosen) ? chosen : Default;
         }
     }
 }

@@ -76,7 +76,6 @@ namespace XamlStaticHelperNamespace
             IList<Assembly> importedAssemblies = new List<Assembly>();
             // Each Load call throws if neither the full name nor the fallback resolves, which
             // aborts the whole list and with it the schema context build.
-            importedAssemblies.Add(Load("CalculatorClient, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
             importedAssemblies.Add(Load("Microsoft.CSharp, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"));
             importedAssemblies.Add(Load("mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
             importedAssemblies.Add(Load("PresentationCore, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35"));
