@@ -1,6 +1,6 @@
 /*
  * Starts one of this part's workflows by name (Workflow1 when none is given) and answers each
- * bookmark it waits at with a line read from the console.
+ * bookmark it waits at with a line read from the console; prints the workflow's outputs.
  */
 namespace FlowChartSample
 {
@@ -14,7 +14,14 @@ namespace FlowChartSample
         public static int Main(string[] args)
         {
             var workflow = (Activity)Activator.CreateInstance(Type.GetType("FlowChartSample." + (args.Length > 0 ? args[0] : "Workflow1"), true));
-            return Run(workflow, new Dictionary<string, object>()) == null ? 1 : 0;
+            var outputs = Run(workflow, new Dictionary<string, object>());
+            if (outputs == null) {
+                return 1;
+            }
+            foreach (var output in outputs) {
+                Console.WriteLine(output.Key + ": " + output.Value);
+            }
+            return 0;
         }
 
         /// <summary>
