@@ -21,14 +21,7 @@ namespace MySeqWorkflow
                 inputs.Add("Username", args[1]);
             }
             var workflow = (Activity)Activator.CreateInstance(Type.GetType("MySeqWorkflow." + args[0], true));
-            var outputs = FlowChartSample.Program.Run(workflow, inputs);
-            if (outputs == null) {
-                return 1;
-            }
-            foreach (var output in outputs) {
-                Console.WriteLine(output.Key + ": " + output.Value);
-            }
-            return 0;
+            return FlowChartSample.Program.Start(workflow, inputs);
         }
     }
 }

@@ -92,6 +92,12 @@ namespace System.Activities
             }
             return Type == typeof(string) || Type == typeof(object) ? Expression : TypeDescriptor.GetConverter(Type).ConvertFromInvariantString(text);
         }
+
+        /// <summary>The value's text, which a switch matches against its cases' x:Key.</summary>
+        internal string EvaluateKey(Scope scope)
+        {
+            return Convert.ToString(Evaluate(scope), Globalization.CultureInfo.InvariantCulture);
+        }
     }
 
     /// <summary>Makes an untyped argument from attribute text.</summary>

@@ -60,7 +60,7 @@ namespace System.Activities.Statements
         internal override void Run(Scope scope)
         {
             Activity chosen;
-            (Cases.TryGetValue(Convert.ToString(Expression.Evaluate(scope), Globalization.CultureInfo.InvariantCulture), out chosen) ? chosen : Default)?.Run(scope);
+            (Cases.TryGetValue(Expression.EvaluateKey(scope), out chosen) ? chosen : Default)?.Run(scope);
         }
     }
 
@@ -126,7 +126,7 @@ namespace System.Activities.Statements
         internal override FlowNode Execute(Scope scope)
         {
             FlowNode chosen;
-            return Cases.TryGetValue(Convert.ToString(Expression.Evaluate(scope), Globalization.CultureInfo.InvariantCulture), out chosen) ? chosen : Default;
+            return Cases.TryGetValue(Expression.EvaluateKey(scope), out chosen) ? chosen : Default;
         }
     }
 }

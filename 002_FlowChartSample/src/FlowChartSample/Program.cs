@@ -14,7 +14,13 @@ namespace FlowChartSample
         public static int Main(string[] args)
         {
             var workflow = (Activity)Activator.CreateInstance(Type.GetType("FlowChartSample." + (args.Length > 0 ? args[0] : "Workflow1"), true));
-            var outputs = Run(workflow, new Dictionary<string, object>());
+            return Start(workflow, new Dictionary<string, object>());
+        }
+
+        /// <summary>Runs the workflow as Run does and prints its outputs; 1 when it failed.</summary>
+        public static int Start(Activity workflow, IDictionary<string, object> inputs)
+        {
+            var outputs = Run(workflow, inputs);
             if (outputs == null) {
                 return 1;
             }
