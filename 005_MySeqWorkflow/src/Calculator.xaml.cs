@@ -64,22 +64,22 @@ public System.Activities.OutArgument<System.Double> Result {
                 return;
             }
             _contentLoaded = true;
-            string resourceLocater = FindResource();
-            Stream s = typeof(Calculator).Assembly.GetManifestResourceStream(resourceLocater);
+            string resourceLocator = FindResource();
+            Stream stream = typeof(Calculator).Assembly.GetManifestResourceStream(resourceLocator);
             XmlReader xmlReader = null;
             System.Xaml.XamlReader xamlReader = null;
             XamlObjectWriter xamlWriter = null;
             try {
-                XamlSchemaContext sctxt = _XamlStaticHelper.SchemaContext;
-                xmlReader = XmlReader.Create(s);
+                XamlSchemaContext schemaContext = _XamlStaticHelper.SchemaContext;
+                xmlReader = XmlReader.Create(stream);
                 XamlXmlReaderSettings readerSettings = new XamlXmlReaderSettings();
                 readerSettings.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
                 readerSettings.AllowProtectedMembersOnRoot = true;
-                xamlReader = new XamlXmlReader(xmlReader, sctxt, readerSettings);
+                xamlReader = new XamlXmlReader(xmlReader, schemaContext, readerSettings);
                 XamlObjectWriterSettings writerSettings = new XamlObjectWriterSettings();
                 writerSettings.RootObjectInstance = this;
                 writerSettings.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(Calculator));
-                xamlWriter = new XamlObjectWriter(sctxt, writerSettings);
+                xamlWriter = new XamlObjectWriter(schemaContext, writerSettings);
                 System.Xaml.XamlServices.Transform(xamlReader, xamlWriter);
             }
             finally {

@@ -172,18 +172,18 @@ namespace XamlStaticHelperNamespace
         /// public key token, dropping version and culture. An exception in the retry propagates to
         /// the caller.
         /// </summary>
-        private static System.Reflection.Assembly Load(string assemblyNameVal)
+        private static System.Reflection.Assembly Load(string assemblyFullName)
         {
-            System.Reflection.AssemblyName assemblyNameVar = new System.Reflection.AssemblyName(assemblyNameVal);
-            byte[] publicKeyToken = assemblyNameVar.GetPublicKeyToken();
+            System.Reflection.AssemblyName assemblyName = new System.Reflection.AssemblyName(assemblyFullName);
+            byte[] publicKeyToken = assemblyName.GetPublicKeyToken();
             System.Reflection.Assembly result = null;
             try
             {
-                result = System.Reflection.Assembly.Load(assemblyNameVar.FullName);
+                result = System.Reflection.Assembly.Load(assemblyName.FullName);
             }
             catch (System.Exception)
             {
-                System.Reflection.AssemblyName partialAssemblyName = new System.Reflection.AssemblyName(assemblyNameVar.Name);
+                System.Reflection.AssemblyName partialAssemblyName = new System.Reflection.AssemblyName(assemblyName.Name);
                 if ((publicKeyToken != null))
                 {
                     partialAssemblyName.SetPublicKeyToken(publicKeyToken);

@@ -100,9 +100,9 @@ namespace XamlStaticHelperNamespace
         /// Resolves an assembly by its full display name first and, on any failure, retries with
         /// only the simple name and the public key token.
         /// </summary>
-        private static Assembly Load(string assemblyNameVal)
+        private static Assembly Load(string assemblyFullName)
         {
-            AssemblyName assemblyName = new AssemblyName(assemblyNameVal);
+            AssemblyName assemblyName = new AssemblyName(assemblyFullName);
             // The token is read before the try so that the fallback can keep the strong-name
             // identity while dropping version and culture.
             byte[] publicKeyToken = assemblyName.GetPublicKeyToken();
@@ -113,13 +113,13 @@ namespace XamlStaticHelperNamespace
             }
             catch (Exception )
             {
-                AssemblyName assemblyName2 = new AssemblyName(assemblyName.Name);
+                AssemblyName partialAssemblyName = new AssemblyName(assemblyName.Name);
                 if ((publicKeyToken != null))
                 {
-                    assemblyName2.SetPublicKeyToken(publicKeyToken);
+                    partialAssemblyName.SetPublicKeyToken(publicKeyToken);
                 }
                 // Exceptions from this second attempt are not caught and reach the caller.
-                assembly = System.Reflection.Assembly.Load(assemblyName2);
+                assembly = System.Reflection.Assembly.Load(partialAssemblyName);
             }
             return assembly;
         }
