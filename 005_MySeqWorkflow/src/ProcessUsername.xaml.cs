@@ -73,7 +73,7 @@ namespace MySeqWorkflow
             }
             finally {
                 if ((xmlReader != null)) {
-                    ((IDisposable)xmlReader).Dispose();
+                    xmlReader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((IDisposable)xamlReader).Dispose();

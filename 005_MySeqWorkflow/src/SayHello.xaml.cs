@@ -95,7 +95,7 @@ public System.Activities.OutArgument<System.String> Result {
             }
             finally {
                 if ((xmlReader != null)) {
-                    ((IDisposable)xmlReader).Dispose();
+                    xmlReader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((IDisposable)xamlReader).Dispose();

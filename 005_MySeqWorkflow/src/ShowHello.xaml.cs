@@ -84,7 +84,7 @@ public System.Activities.InArgument<System.String> Username {
             }
             finally {
                 if ((xmlReader != null)) {
-                    ((IDisposable)xmlReader).Dispose();
+                    xmlReader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((IDisposable)xamlReader).Dispose();

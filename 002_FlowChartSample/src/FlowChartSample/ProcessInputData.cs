@@ -58,7 +58,7 @@ namespace FlowChartSample {
             }
             finally {
                 if ((reader != null)) {
-                    ((System.IDisposable)(reader)).Dispose();
+                    reader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((System.IDisposable)(xamlReader)).Dispose();
